@@ -102,28 +102,23 @@ public class Host
     // A button press in a frame: the public method of that name on each behaviour that has it.
     bool Press(string method)
     {
-        List<MethodInfo> handlers = new List<MethodInfo>();
-        List<MonoBehaviour> behaviours = new List<MonoBehaviour>();
-        foreach (GameObject o in GameObject.live)
-        {
-            foreach (MonoBehaviour behaviour in o.GetComponents<MonoBehaviour>())
-            {
-                MethodInfo handler = behaviour.GetType().GetMethod(method, Type.EmptyTypes);
-                if (handler != null)
-                {
-                    handlers.Add(handler);
-                    behaviours.Add(behaviour);
-                }
-            }
-        }
+        int pressed = 0;
         Frame(() =>
         {
-            for (int i = 0; i < handlers.Count; i++)
+            foreach (GameObject o in GameObject.live.ToArray())
             {
-                handlers[i].Invoke(behaviours[i], null);
+                foreach (MonoBehaviour behaviour in o.GetComponents<MonoBehaviour>())
+                {
+                    MethodInfo handler = behaviour.GetType().GetMethod(method, Type.EmptyTypes);
+                    if (handler != null)
+                    {
+                        handler.Invoke(behaviour, BindingFlags.DoNotWrapExceptions, null, null, null);
+                        pressed++;
+                    }
+                }
             }
         });
-        return handlers.Count > 0;
+        return pressed > 0;
     }
 
     // The scene replaces the one running, but for the objects kept on load, and runs its first

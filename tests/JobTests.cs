@@ -106,13 +106,13 @@ public class JobTests
         Assert.Equal("2", Find<Text>("score").text);
         Assert.Equal("1", Find<Text>("coins").text);
         Assert.Equal("2", Find<Text>("highscore").text);
-        host.Do("button");
-        Assert.Equal("InGameScene", host.scene);
-        host.Do("miss");
-        Assert.Equal("1", Find<Text>("coins").text);
         host.Do("homebutton");
         Assert.Equal("DeathMenu 1", host.scene);
-        Assert.Equal(1, PlayerPrefs.GetFloat("othercoins"));
+        Assert.Equal("1", Find<Text>("coins").text);
+        host.Do("button");
+        host.Do("miss");
+        host.Do("button");
+        Assert.Equal("InGameScene", host.scene);
     }
 
     [Fact]

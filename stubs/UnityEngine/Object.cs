@@ -1,6 +1,7 @@
 // Stand-in for the Unity engine's objects (Object, GameObject, Component, Behaviour,
 // MonoBehaviour, Transform): the members that src/ calls, plus new GameObject(name),
-// AddComponent and SendMessage for the host. No scene files, physics or drawing.
+// AddComponent, GetComponents, SendMessage and the live objects for the host. No scene files,
+// physics or drawing.
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;

@@ -10,7 +10,7 @@ namespace UnityEngine
     {
         public float x;
         public float y;
-        public static Vector2 zero = new Vector2(0, 0);
+        public static readonly Vector2 zero = new Vector2(0, 0);
 
         public Vector2(float x, float y)
         {
