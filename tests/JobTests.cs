@@ -264,6 +264,8 @@ public class JobTests
     public void TheFirePlaysDeathFromTheStart()
     {
         Play();
-        Assert.Equal("death from 0", Find<Animator>("fire").state + " from " + Find<Animator>("fire").normalizedTime);
+        Animator fire = Find<Animator>("fire");
+        Assert.Equal("death", fire.state);
+        Assert.Equal(0f, fire.normalizedTime);
     }
 }
