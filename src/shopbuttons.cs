@@ -258,16 +258,14 @@ public class shopbuttons : MonoBehaviour
     }
     /// <summary>
     /// Buy handlers for the cheaper tools cost 50 coins, the others cost 75. With too few coins
-    /// nothing happens, and no message is shown.
+    /// nothing happens, and no message is shown. A tool already bought is not sold again.
     /// </summary>
     public void netbuypressed()
     {
         // The check uses >= so an exact balance can buy. For example, 50 coins buys the net and
         // leaves 0.
-        if (PlayerPrefs.GetFloat("othercoins") >= 50)
+        if (PlayerPrefs.GetFloat("othercoins") >= 50 && PlayerPrefs.GetFloat("netbought") != 1)
         {
-            // Nothing stops buying an item that is already owned. Each press deducts the price
-            // again and rewrites the same flag.
             equipButton.SetActive(true);
             // The deduction is read-modify-write on the stored balance, not on any cached value.
             // For example, 120 minus 50 stores 70.
@@ -279,7 +277,7 @@ public class shopbuttons : MonoBehaviour
     }
     public void metalbuypressed()
     {
-        if (PlayerPrefs.GetFloat("othercoins") >= 50)
+        if (PlayerPrefs.GetFloat("othercoins") >= 50 && PlayerPrefs.GetFloat("metalbought") != 1)
         {
             equipButtonmetalpale.SetActive(true);
             PlayerPrefs.SetFloat("othercoins", PlayerPrefs.GetFloat("othercoins") - 50);
@@ -290,7 +288,7 @@ public class shopbuttons : MonoBehaviour
     }
     public void basketbuypressed()
     {
-        if (PlayerPrefs.GetFloat("othercoins") >= 50)
+        if (PlayerPrefs.GetFloat("othercoins") >= 50 && PlayerPrefs.GetFloat("basketbought") != 1)
         {
             equipButtonbasket.SetActive(true);
             PlayerPrefs.SetFloat("othercoins", PlayerPrefs.GetFloat("othercoins") - 50);
@@ -301,7 +299,7 @@ public class shopbuttons : MonoBehaviour
     }
     public void rainbowbuypressed()
     {
-        if (PlayerPrefs.GetFloat("othercoins") >= 50)
+        if (PlayerPrefs.GetFloat("othercoins") >= 50 && PlayerPrefs.GetFloat("rainbowbought") != 1)
         {
             rainbowequipButton.SetActive(true);
             PlayerPrefs.SetFloat("othercoins", PlayerPrefs.GetFloat("othercoins") - 50);
@@ -315,7 +313,7 @@ public class shopbuttons : MonoBehaviour
     /// </summary>
     public void japanbuypressed()
     {
-        if (PlayerPrefs.GetFloat("othercoins") >= 75)
+        if (PlayerPrefs.GetFloat("othercoins") >= 75 && PlayerPrefs.GetFloat("japanbought") != 1)
         {
             japanequipbutton.SetActive(true);
             PlayerPrefs.SetFloat("othercoins", PlayerPrefs.GetFloat("othercoins") - 75);
@@ -326,7 +324,7 @@ public class shopbuttons : MonoBehaviour
     }
     public void circuitbuypressed()
     {
-        if (PlayerPrefs.GetFloat("othercoins") >= 75)
+        if (PlayerPrefs.GetFloat("othercoins") >= 75 && PlayerPrefs.GetFloat("circuitbought") != 1)
         {
             circuitequipbutton.SetActive(true);
             PlayerPrefs.SetFloat("othercoins", PlayerPrefs.GetFloat("othercoins") - 75);
@@ -337,7 +335,7 @@ public class shopbuttons : MonoBehaviour
     }
     public void taiwanbuypressed()
     {
-        if (PlayerPrefs.GetFloat("othercoins") >= 75)
+        if (PlayerPrefs.GetFloat("othercoins") >= 75 && PlayerPrefs.GetFloat("taiwanbought") != 1)
         {
             taiwanequipbutton.SetActive(true);
             PlayerPrefs.SetFloat("othercoins", PlayerPrefs.GetFloat("othercoins") - 75);
@@ -348,7 +346,7 @@ public class shopbuttons : MonoBehaviour
     }
     public void canadabuypressed()
     {
-        if (PlayerPrefs.GetFloat("othercoins") >= 75)
+        if (PlayerPrefs.GetFloat("othercoins") >= 75 && PlayerPrefs.GetFloat("canadabought") != 1)
         {
             canadaequipbutton.SetActive(true);
             PlayerPrefs.SetFloat("othercoins", PlayerPrefs.GetFloat("othercoins") - 75);

@@ -116,7 +116,7 @@ public class JobTests
     }
 
     [Fact]
-    public void TheShopOpensAndClosesSellsAtAnExactBalanceAndNothingOneCoinShort()
+    public void TheShopOpensAndClosesSellsAtAnExactBalanceAndNothingOneCoinShortOrTwice()
     {
         Host host = new Host();
         shopbuttons shop = Find<shopbuttons>("shop");
@@ -137,6 +137,9 @@ public class JobTests
         host.Do("netbuypressed");
         Assert.Equal(1, PlayerPrefs.GetFloat("netbought"));
         Assert.Equal(0, PlayerPrefs.GetFloat("othercoins"));
+        PlayerPrefs.SetFloat("othercoins", 50);
+        host.Do("netbuypressed");
+        Assert.Equal(50, PlayerPrefs.GetFloat("othercoins"));
         host.Do("japanbackpressed");
         host.Do("backbuttonpressed");
         Assert.False(shop.shopPanal.activeSelf || shop.japanpanal.activeSelf);
