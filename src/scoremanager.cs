@@ -6,7 +6,7 @@ public class scoremanager : MonoBehaviour
     public Text score;
     public float currentscore;
     public GameObject objgravscript;
-    Rigidbody2D catridi;
+    Rigidbody2D catrigid;
     catfall gravscript;
     GameObject cat;
     public AudioClip boop;
@@ -18,7 +18,7 @@ public class scoremanager : MonoBehaviour
         score.text = "" + currentscore;
         // Requires an object tagged "cat" to exist at start, otherwise the next line throws.
         cat = GameObject.FindWithTag("cat");
-        catridi = cat.GetComponent<Rigidbody2D>();
+        catrigid = cat.GetComponent<Rigidbody2D>();
         gravscript = objgravscript.GetComponent<catfall>();
     }
 
