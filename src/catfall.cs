@@ -14,7 +14,7 @@ public class catfall : MonoBehaviour
     public GameObject catspawn;
     public GameObject player;
     scoremanager scor;
-    death deathbool;
+    death catdeath;
     public Transform cattrans;
     Rigidbody2D catrigid;
     public GameObject spawn;
@@ -30,7 +30,7 @@ public class catfall : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-        deathbool = cat.GetComponent<death>();
+        catdeath = cat.GetComponent<death>();
         catrigid = cat.GetComponent<Rigidbody2D>();
         scor = player.GetComponent<scoremanager>();
     }
