@@ -5,8 +5,8 @@ public class background : MonoBehaviour
     public GameObject rain; 
     public GameObject snow;
     Camera cm;
-    Color32 color1 = new Color32(128, 128, 128, 128);
-    Color32 color2 = new Color32(26, 186, 218,1);
+    Color32 greySky = new Color32(128, 128, 128, 128);
+    Color32 blueSky = new Color32(26, 186, 218,1);
     int whichColor;
     // Start is called before the first frame update
     void Start()
@@ -21,17 +21,17 @@ public class background : MonoBehaviour
         // 3 gives grey sky with rain, 2 blue sky with snow, 1 plain blue sky.
         if (whichColor == 3)
         {
-            cm.backgroundColor = color1;
+            cm.backgroundColor = greySky;
             rain.SetActive(true);
 
         }
         if (whichColor == 1)
         {
-            cm.backgroundColor = color2;
+            cm.backgroundColor = blueSky;
         }
         if (whichColor == 2)
         {
-            cm.backgroundColor = color2;
+            cm.backgroundColor = blueSky;
             snow.SetActive(true);
         }
     }
