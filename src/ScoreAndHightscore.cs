@@ -15,8 +15,8 @@ public class ScoreAndHightscore : MonoBehaviour
     // Start is called before the first frame update
     public void Start()
     {
-        // Folds the coins caught in the last game into the stored total, then line 26 zeroes
-        // "coins" so the same catch is never added twice.
+        // Folds the coins caught in the last game into the stored total, then the last line
+        // zeroes "coins" so the same catch is never added twice.
         PlayerPrefs.SetFloat("othercoins", PlayerPrefs.GetFloat("coins") + PlayerPrefs.GetFloat("othercoins"));
         score.text = "" + PlayerPrefs.GetFloat("yourScore");
         coins.text = "" + PlayerPrefs.GetFloat("othercoins");
